@@ -120,7 +120,7 @@ namespace LemurTwins {
             // bounds and must change with these.
             for (i = 0; i < 6; i++) {
                 for (j = 0; j < 4; j++) {
-                    myGame.InitCard(i, j);
+                    myGame.createPictureBox(i, j);
                     // Every card shares one handler, which finds the clicked card by searching the
                     // grid for the sender.
                     myGame.CardsArray[i, j].pictureBox.Click += new EventHandler(Card_Click);
@@ -128,14 +128,14 @@ namespace LemurTwins {
                 }
             }
         }
-        protected Game myGame = new Game();
+        protected CardGame myGame = new CardGame();
         public static bool hiDpi = false;
         public static Assembly curAssembly = Assembly.GetExecutingAssembly();
 
         private int[] highScoreValues = new int[10];
         private string[] highScorePlayers = new string[10];
         private string highScoreNewPlayer = "Anonymous";
-        protected RecordStore rs = new RecordStore();
+        protected TwinsNS.HighScoreClass rs = new TwinsNS.HighScoreClass();
 
         /// <summary>
         /// Works out which card was clicked, ignores locked cards, flips it and checks for a win
@@ -159,11 +159,11 @@ namespace LemurTwins {
             // A sender that is not a card on the board is ignored.
             if (i == -1) return;
 
-            if (myGame.IsCardLocked(i, j)) {
+            if (myGame.isEnabled(i, j)) {
                 return;
             }
             SoundFlipCards.Play();
-            myGame.FlipCard(i, j);
+            myGame.selectCards(i, j);
             lblMoves.Text = myGame.Turns.ToString();
             if (myGame.PairsLeft == 0) {
                 GameWon(myGame.Turns);
@@ -175,7 +175,7 @@ namespace LemurTwins {
         /// </summary>
         private void GameWon(int TurnsMade) {
             // The time is read before finished is set, so it matches the moment of the last flip.
-            int time = myGame.GetElapsedTime();
+            int time = myGame.calculateSpentTime();
             myGame.finished = true;
             SoundWinner.Play();
             mainTimer.Enabled = false;
@@ -189,7 +189,7 @@ namespace LemurTwins {
             highScoreNewValue = myGame.Turns * System.Convert.ToInt32(time / 5);
             // Fills the arrays with the stored top ten. Slot 9 then holds the tenth entry, and
             // Ok_Click later adds to these same arrays.
-            rs.LoadRecords(highScorePlayers, highScoreValues);
+            rs.GetHighScoreList(highScorePlayers, highScoreValues);
 
             // A new score enters the list only when it is strictly lower than the tenth. A tie
             // with the tenth does not count.
@@ -212,7 +212,7 @@ namespace LemurTwins {
             SoundButtonClick.Play();
             panelMainMenu.Visible = false;
             GC.Collect();
-            myGame.NewGame();
+            myGame.StartNewGame();
             panelStatus.Visible = true;
             panelBottomMenu.Visible = true;
             mainTimer.Enabled = true;
@@ -230,8 +230,8 @@ namespace LemurTwins {
             // The name box is limited to 20 characters and starts as "Anonymous". Whatever the
             // player leaves in it, even nothing, is stored.
             highScoreNewPlayer = tbRecordName.Text;
-            rs.AddRecord(highScorePlayers, highScoreValues, highScoreNewPlayer, highScoreNewValue);
-            lbRecords.Text = rs.RecordsToString();
+            rs.SaveHighScore(highScorePlayers, highScoreValues, highScoreNewPlayer, highScoreNewValue);
+            lbRecords.Text = rs.GetHighScore();
             panelWonRecord.Visible = false;
             panelBottomMenu.Visible = false;
             panelHighScores.Visible = true;
@@ -246,8 +246,8 @@ namespace LemurTwins {
             if (MessageBox.Show("Reset highscores?", "Confirm", MessageBoxButtons.YesNo,
                 MessageBoxIcon.Question, MessageBoxDefaultButton.Button2).Equals(
                 DialogResult.Yes)) {
-                rs.ResetRecords();
-                lbRecords.Text = rs.RecordsToString();
+                rs.CreateNewFile();
+                lbRecords.Text = rs.GetHighScore();
             }
             // Turns the on-screen keyboard off whether or not the reset is confirmed.
             input.Enabled = false;
@@ -256,7 +256,7 @@ namespace LemurTwins {
             // The timer can still tick after a round ends. This guard keeps the "---" text set by
             // GameWon and BackToMainMenu_Click.
             if (!myGame.finished) {
-                lblTime.Text = myGame.GetElapsedTime().ToString();
+                lblTime.Text = myGame.calculateSpentTime().ToString();
             }
         }
         /// <summary>
@@ -265,7 +265,7 @@ namespace LemurTwins {
         /// </summary>
         private void Top10_Click(object sender, EventArgs e) {			//topten
             SoundButtonClick.Play();
-            lbRecords.Text = rs.RecordsToString();
+            lbRecords.Text = rs.GetHighScore();
             panelWonRecord.Visible = false;
             panelBottomMenu.Visible = false;
             panelHighScores.Visible = true;
@@ -275,7 +275,7 @@ namespace LemurTwins {
             SoundButtonClick.Play();
             // The round is stopped and marked finished before the menu comes back. A later timer
             // tick then leaves the status labels alone.
-            myGame.StopGame();
+            myGame.reState();
             mainTimer.Enabled = false;
             lblTime.Text = "---";
             lblMoves.Text = "---";

@@ -59,7 +59,7 @@ namespace LemurTwins
             #endregion Cards Type Definition
 
             #region Card Location and Size Definition
-            if (!Form1.hiDpi)
+            if (!GameForm.hiDpi)
             {
                 // Column cardX and row cardY are placed on a regular grid, e.g. cardX = 2 gives 8
                 // + 2 * (32 + 6) = 84 pixels.
@@ -128,7 +128,7 @@ namespace LemurTwins
                 if (!curPath.ToString().EndsWith("\\"))
                     curPath.Append("\\");
 
-                if (!Form1.hiDpi)
+                if (!GameForm.hiDpi)
                 {
                     // Indexes 0..12 fill all IMG_TOTAL slots, one image for the back and one for
                     // each face.
@@ -149,18 +149,18 @@ namespace LemurTwins
             {
                 try //if running on mobile device
                 {
-                    if (!Form1.hiDpi)
+                    if (!GameForm.hiDpi)
                     {
                         for (int i = 0; i <= 12; i++)
                         {
-                            CardImages[i] = new Bitmap(Form1.curAssembly.GetManifestResourceStream("LemurTwins.cards.card" + i.ToString() + ".bmp"));
+                            CardImages[i] = new Bitmap(GameForm.curAssembly.GetManifestResourceStream("LemurTwins.cards.card" + i.ToString() + ".bmp"));
                         }
                     }
                     else
                     {
                         for (int i = 0; i <= 12; i++)
                         {
-                            CardImages[i] = new Bitmap(Form1.curAssembly.GetManifestResourceStream("LemurTwins.cards.card" + i.ToString() + "_vga.png"));
+                            CardImages[i] = new Bitmap(GameForm.curAssembly.GetManifestResourceStream("LemurTwins.cards.card" + i.ToString() + "_vga.png"));
                         }
                     }
                 }

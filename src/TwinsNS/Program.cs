@@ -11,8 +11,8 @@ namespace TwinsNS
         [MTAThread]
         static void Main()
         {
-            // Runs the message loop until Form1 closes.
-            Application.Run(new Form1());
+            // Runs the message loop until the game window closes.
+            Application.Run(new LemurTwins.GameForm());
         }
     }
 }
