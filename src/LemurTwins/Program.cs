@@ -288,6 +288,7 @@ namespace LemurTwins {
         /// Switches sound on or off and swaps the icon to match the current resolution.
         /// </summary>
         private void Sound_Click(object sender, EventArgs e) {			//sound
+            Image oldImage = pbSound.Image;
             if (Sound.SoundEnabled) {
                 if (hiDpi) {
                     pbSound.Image = new Bitmap(curAssembly.GetManifestResourceStream("LemurTwins.sys_imgVGA.off.gif"));
@@ -308,6 +309,8 @@ namespace LemurTwins {
             }
             // Forces the new icon to repaint at once instead of waiting for the next paint.
             pbSound.Update();
+            // The replaced icon is released once the new one is shown.
+            oldImage.Dispose();
             // The click plays after the flag changes, so turning sound off is silent and turning
             // it on is heard.
             SoundButtonClick.Play();

@@ -119,6 +119,11 @@ namespace LemurTwins
         }
         private void loadCardImages()
         {
+            // The images of the previous game are released before new ones are loaded.
+            foreach (Image cardImage in CardImages)
+            {
+                if (cardImage != null) cardImage.Dispose();
+            }
             // Loading from files beside the executable comes first; if any file fails, the images
             // embedded in the assembly are tried instead.
             try //if running on desktop
@@ -345,6 +350,7 @@ namespace LemurTwins
         }
         public static bool SoundEnabled = true;
         private byte[] soundArray;
+        private GCHandle soundHandle;
         private int i;
         public Sound(Stream SoundStream)
         {
@@ -353,6 +359,9 @@ namespace LemurTwins
             i = (int)SoundStream.Length;
             this.soundArray = new byte[i];
             SoundStream.Read(this.soundArray, 0, i);
+            // Asynchronous playback goes on reading the buffer after PlaySound returns, so it stays
+            // pinned for as long as the Sound lives.
+            soundHandle = GCHandle.Alloc(this.soundArray, GCHandleType.Pinned);
         }
         /// <summary>
         /// Plays the sound read in the ctor asynchronously.

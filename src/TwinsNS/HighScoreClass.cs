@@ -133,19 +133,25 @@ namespace TwinsNS
         public void GetHighScoreList(string[] CP, int[] CV)
         {
             TextReader reader = null;
+            int i = 0;
             try
             {
                 reader = new StreamReader(GetAD + highScoreFile);
-                for (int i = 0; i <= 9; i++)
+                for (i = 0; i <= 9; i++)
                 {
                     // A missing or non-numeric line throws here, leaving the entries already read
-                    // in place and the rest unchanged.
+                    // in place; the rest get the defaults.
                     CV[i] = int.Parse(reader.ReadLine());
                     CP[i] = reader.ReadLine();
                 }
             }
             catch
             {
+                for (; i <= 9; i++)
+                {
+                    CV[i] = 999;
+                    CP[i] = "Anonymous";
+                }
             }
             finally
             {
@@ -155,8 +161,8 @@ namespace TwinsNS
                 }
                 else
                 {
-                    // Defaults are used only when the file could not be opened at all.
-                    for (int i = 0; i <= 9; i++)
+                    // Defaults are used for every entry when the file could not be opened at all.
+                    for (i = 0; i <= 9; i++)
                     {
                         CV[i] = 999;
                         CP[i] = "Anonymous";
