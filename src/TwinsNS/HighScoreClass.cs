@@ -147,11 +147,6 @@ namespace TwinsNS
             }
             catch
             {
-                for (; i <= 9; i++)
-                {
-                    CV[i] = 999;
-                    CP[i] = "Anonymous";
-                }
             }
             finally
             {
@@ -159,14 +154,12 @@ namespace TwinsNS
                 {
                     reader.Close();
                 }
-                else
+                // Entries that were not read get the defaults: all of them when the file could not
+                // be opened at all.
+                for (; i <= 9; i++)
                 {
-                    // Defaults are used for every entry when the file could not be opened at all.
-                    for (i = 0; i <= 9; i++)
-                    {
-                        CV[i] = 999;
-                        CP[i] = "Anonymous";
-                    }
+                    CV[i] = 999;
+                    CP[i] = "Anonymous";
                 }
             }
         }
