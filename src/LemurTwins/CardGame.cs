@@ -210,14 +210,14 @@ namespace LemurTwins
             }
             refreshCards();
         }
-        public bool isEnabled(int x, int y)
+        public bool isLocked(int x, int y)
         {
             return !isDisabled(x, y);
         }
         private bool isDisabled(int x, int y)
         {
             // Disable has a side effect: when the card is face down it turns it face up and
-            // redraws it, so asking whether a card is enabled also reveals it.
+            // redraws it, so asking whether a card is locked also reveals it.
             return CardsArray[x, y].Disable();
         }
         public void reState()

@@ -159,7 +159,7 @@ namespace LemurTwins {
             // A sender that is not a card on the board is ignored.
             if (i == -1) return;
 
-            if (myGame.isEnabled(i, j)) {
+            if (myGame.isLocked(i, j)) {
                 return;
             }
             SoundFlipCards.Play();

@@ -27,7 +27,7 @@ namespace LemurTwins.Tests
         // Card_Click: a locked card is left alone, any other is turned up and ends or opens a turn.
         private static bool Click(CardGame game, int[] at)
         {
-            if (game.isEnabled(at[0], at[1])) return false;
+            if (game.isLocked(at[0], at[1])) return false;
             game.selectCards(at[0], at[1]);
             return true;
         }
