@@ -351,14 +351,14 @@ namespace LemurTwins
         public static bool SoundEnabled = true;
         private byte[] soundArray;
         private GCHandle soundHandle;
-        private int i;
+        private int soundLength;
         public Sound(Stream SoundStream)
         {
             // The length is read from the stream, so the stream must support Length; a single Read
             // call is assumed to fill the whole buffer.
-            i = (int)SoundStream.Length;
-            this.soundArray = new byte[i];
-            SoundStream.Read(this.soundArray, 0, i);
+            soundLength = (int)SoundStream.Length;
+            this.soundArray = new byte[soundLength];
+            SoundStream.Read(this.soundArray, 0, soundLength);
             // Asynchronous playback goes on reading the buffer after PlaySound returns, so it stays
             // pinned for as long as the Sound lives.
             soundHandle = GCHandle.Alloc(this.soundArray, GCHandleType.Pinned);

@@ -47,7 +47,7 @@ namespace LemurTwins {
         private PictureBox pbCreditsBack;
         private PictureBox pbIcon;
         private LinkLabel linkLansalor;
-        private Label label1;
+        private Label labelVisitSite;
         private Label labelTeam;
         private Label labelRallelor;
         private Label labelMax;
@@ -65,8 +65,8 @@ namespace LemurTwins {
         private Label labelHelp5;
         private PictureBox pbHelpBack;
         private PictureBox pbHelp;
-        private Label label3;
-        private Label label2;
+        private Label labelDonationsText;
+        private Label labelDonations;
         public GameForm() {
             InitializeComponent();
 
@@ -135,7 +135,7 @@ namespace LemurTwins {
         private int[] highScoreValues = new int[10];
         private string[] highScorePlayers = new string[10];
         private string highScoreNewPlayer = "Anonymous";
-        protected TwinsNS.HighScoreClass rs = new TwinsNS.HighScoreClass();
+        protected TwinsNS.HighScoreClass highScores = new TwinsNS.HighScoreClass();
 
         /// <summary>
         /// Works out which card was clicked, ignores locked cards, flips it and checks for a win
@@ -189,7 +189,7 @@ namespace LemurTwins {
             highScoreNewValue = myGame.Turns * System.Convert.ToInt32(time / 5);
             // Fills the arrays with the stored top ten. Slot 9 then holds the tenth entry, and
             // Ok_Click later adds to these same arrays.
-            rs.GetHighScoreList(highScorePlayers, highScoreValues);
+            highScores.GetHighScoreList(highScorePlayers, highScoreValues);
 
             // A new score enters the list only when it is strictly lower than the tenth. A tie
             // with the tenth does not count.
@@ -230,8 +230,8 @@ namespace LemurTwins {
             // The name box is limited to 20 characters and starts as "Anonymous". Whatever the
             // player leaves in it, even nothing, is stored.
             highScoreNewPlayer = tbRecordName.Text;
-            rs.SaveHighScore(highScorePlayers, highScoreValues, highScoreNewPlayer, highScoreNewValue);
-            lbRecords.Text = rs.GetHighScore();
+            highScores.SaveHighScore(highScorePlayers, highScoreValues, highScoreNewPlayer, highScoreNewValue);
+            lbRecords.Text = highScores.GetHighScore();
             panelWonRecord.Visible = false;
             panelBottomMenu.Visible = false;
             panelHighScores.Visible = true;
@@ -246,8 +246,8 @@ namespace LemurTwins {
             if (MessageBox.Show("Reset highscores?", "Confirm", MessageBoxButtons.YesNo,
                 MessageBoxIcon.Question, MessageBoxDefaultButton.Button2).Equals(
                 DialogResult.Yes)) {
-                rs.CreateNewFile();
-                lbRecords.Text = rs.GetHighScore();
+                highScores.CreateNewFile();
+                lbRecords.Text = highScores.GetHighScore();
             }
             // Turns the on-screen keyboard off whether or not the reset is confirmed.
             input.Enabled = false;
@@ -265,7 +265,7 @@ namespace LemurTwins {
         /// </summary>
         private void Top10_Click(object sender, EventArgs e) {			//topten
             SoundButtonClick.Play();
-            lbRecords.Text = rs.GetHighScore();
+            lbRecords.Text = highScores.GetHighScore();
             panelWonRecord.Visible = false;
             panelBottomMenu.Visible = false;
             panelHighScores.Visible = true;
@@ -393,7 +393,7 @@ namespace LemurTwins {
             this.panelCredits = new System.Windows.Forms.Panel();
             this.labelDescription2 = new System.Windows.Forms.Label();
             this.linkLansalor = new System.Windows.Forms.LinkLabel();
-            this.label1 = new System.Windows.Forms.Label();
+            this.labelVisitSite = new System.Windows.Forms.Label();
             this.labelTeam = new System.Windows.Forms.Label();
             this.labelRallelor = new System.Windows.Forms.Label();
             this.labelMax = new System.Windows.Forms.Label();
@@ -411,8 +411,8 @@ namespace LemurTwins {
             this.labelHelp3 = new System.Windows.Forms.Label();
             this.labelHelp2 = new System.Windows.Forms.Label();
             this.labelHelp1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.labelDonations = new System.Windows.Forms.Label();
+            this.labelDonationsText = new System.Windows.Forms.Label();
             this.panelStatus.SuspendLayout();
             this.panelWonRecord.SuspendLayout();
             this.panelBottomMenu.SuspendLayout();
@@ -654,11 +654,11 @@ namespace LemurTwins {
             // 
             // panelCredits
             // 
-            this.panelCredits.Controls.Add(this.label3);
-            this.panelCredits.Controls.Add(this.label2);
+            this.panelCredits.Controls.Add(this.labelDonationsText);
+            this.panelCredits.Controls.Add(this.labelDonations);
             this.panelCredits.Controls.Add(this.labelDescription2);
             this.panelCredits.Controls.Add(this.linkLansalor);
-            this.panelCredits.Controls.Add(this.label1);
+            this.panelCredits.Controls.Add(this.labelVisitSite);
             this.panelCredits.Controls.Add(this.labelTeam);
             this.panelCredits.Controls.Add(this.labelRallelor);
             this.panelCredits.Controls.Add(this.labelMax);
@@ -690,13 +690,13 @@ namespace LemurTwins {
             this.linkLansalor.Text = "http://games.example";
             this.linkLansalor.Click += new System.EventHandler(this.Link_Click);
             // 
-            // label1
+            // labelVisitSite
             // 
-            this.label1.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.label1.Location = new System.Drawing.Point(2, 137);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(184, 15);
-            this.label1.Text = "Visit our site:";
+            this.labelVisitSite.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.labelVisitSite.Location = new System.Drawing.Point(2, 137);
+            this.labelVisitSite.Name = "labelVisitSite";
+            this.labelVisitSite.Size = new System.Drawing.Size(184, 15);
+            this.labelVisitSite.Text = "Visit our site:";
             // 
             // labelTeam
             // 
@@ -836,21 +836,21 @@ namespace LemurTwins {
             this.labelHelp1.Size = new System.Drawing.Size(50, 20);
             this.labelHelp1.Text = "Object:";
             // 
-            // label2
+            // labelDonations
             // 
-            this.label2.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.label2.Location = new System.Drawing.Point(6, 173);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(184, 15);
-            this.label2.Text = "Donations:";
+            this.labelDonations.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.labelDonations.Location = new System.Drawing.Point(6, 173);
+            this.labelDonations.Name = "labelDonations";
+            this.labelDonations.Size = new System.Drawing.Size(184, 15);
+            this.labelDonations.Text = "Donations:";
             // 
-            // label3
+            // labelDonationsText
             // 
-            this.label3.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
-            this.label3.Location = new System.Drawing.Point(6, 187);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(186, 31);
-            this.label3.Text = "We accept PayPal and WebMoney.\r\nVisit our site for details.";
+            this.labelDonationsText.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.labelDonationsText.Location = new System.Drawing.Point(6, 187);
+            this.labelDonationsText.Name = "labelDonationsText";
+            this.labelDonationsText.Size = new System.Drawing.Size(186, 31);
+            this.labelDonationsText.Text = "We accept PayPal and WebMoney.\r\nVisit our site for details.";
             // 
             // GameForm
             // 

@@ -6,46 +6,46 @@ namespace LemurTwins.Tests
 {
     public class HighScoreTests
     {
-        private readonly HighScoreClass rs = new HighScoreClass();
+        private readonly HighScoreClass highScores = new HighScoreClass();
         private readonly string[] players = new string[10];
         private readonly int[] values = new int[10];
 
         // GameWon loads the list, Ok_Click stores the new score and shows the list.
         private void Win(string name, int score)
         {
-            rs.GetHighScoreList(players, values);
+            highScores.GetHighScoreList(players, values);
             Assert.True(score < values[9]);
-            rs.SaveHighScore(players, values, name, score);
+            highScores.SaveHighScore(players, values, name, score);
         }
 
         [Fact]
         public void WinsEnterInOrderAndResetRestoresTheDefaults()
         {
-            rs.CreateNewFile();
+            highScores.CreateNewFile();
             Win("Alice", 300);
             Win("Bob", 120);
-            rs.GetHighScoreList(players, values);
+            highScores.GetHighScoreList(players, values);
             Assert.Equal(new[] { 120, 300, 999, 999, 999, 999, 999, 999, 999, 999 }, values);
             Assert.Equal("Bob", players[0]);
             Assert.Equal("Alice", players[1]);
-            Assert.StartsWith("01. 120 Bob\r\n02. 300 Alice\r\n03. 999 Anonymous\r\n", rs.GetHighScore());
-            Assert.Equal(10, rs.GetHighScore().Split('\n').Length - 1);
+            Assert.StartsWith("01. 120 Bob\r\n02. 300 Alice\r\n03. 999 Anonymous\r\n", highScores.GetHighScore());
+            Assert.Equal(10, highScores.GetHighScore().Split('\n').Length - 1);
 
-            rs.CreateNewFile();
+            highScores.CreateNewFile();
             string rows = "";
             for (int i = 1; i <= 10; i++) rows += i.ToString("00") + ". 999 Anonymous\r\n";
-            Assert.Equal(rows, rs.GetHighScore());
+            Assert.Equal(rows, highScores.GetHighScore());
         }
 
         [Fact]
         public void WithoutAFileTheListIsDefaultsAndPlaceholders()
         {
-            File.Delete(rs.GetAD + "highscore.bin");
-            rs.GetHighScoreList(players, values);
+            File.Delete(highScores.GetAD + "highscore.bin");
+            highScores.GetHighScoreList(players, values);
             Assert.All(values, v => Assert.Equal(999, v));
             Assert.All(players, p => Assert.Equal("Anonymous", p));
-            Assert.StartsWith("01.  ---  ---\r\n", rs.GetHighScore());
-            Assert.EndsWith("10.  ---  ---\r\n", rs.GetHighScore());
+            Assert.StartsWith("01.  ---  ---\r\n", highScores.GetHighScore());
+            Assert.EndsWith("10.  ---  ---\r\n", highScores.GetHighScore());
         }
 
         [Fact]
