@@ -100,7 +100,7 @@ namespace LemurTwins
 
             // Face values 1..12 are placed twice each, filling all 24 cells (6 x 4); 0 is kept for
             // removed cards and image 0 for the back of a card.
-            for (int c = 1; c < 13; c++)
+            for (int c = 1; c < IMG_TOTAL; c++)
             {
                 q = 0;
                 // Random cells are retried until two free ones are found; this always ends, since
@@ -137,14 +137,14 @@ namespace LemurTwins
                 {
                     // Indexes 0..12 fill all IMG_TOTAL slots, one image for the back and one for
                     // each face.
-                    for (int i = 0; i <= 12; i++)
+                    for (int i = 0; i < IMG_TOTAL; i++)
                     {
                         CardImages[i] = new Bitmap(curPath.ToString() + @"cards\card" + i.ToString() + ".bmp");
                     }
                 }
                 else
                 {
-                    for (int i = 0; i <= 12; i++)
+                    for (int i = 0; i < IMG_TOTAL; i++)
                     {
                         CardImages[i] = new Bitmap(curPath.ToString() + @"cards\card" + i.ToString() + "_vga.png");
                     }
@@ -156,14 +156,14 @@ namespace LemurTwins
                 {
                     if (!GameForm.hiDpi)
                     {
-                        for (int i = 0; i <= 12; i++)
+                        for (int i = 0; i < IMG_TOTAL; i++)
                         {
                             CardImages[i] = new Bitmap(GameForm.curAssembly.GetManifestResourceStream("LemurTwins.cards.card" + i.ToString() + ".bmp"));
                         }
                     }
                     else
                     {
-                        for (int i = 0; i <= 12; i++)
+                        for (int i = 0; i < IMG_TOTAL; i++)
                         {
                             CardImages[i] = new Bitmap(GameForm.curAssembly.GetManifestResourceStream("LemurTwins.cards.card" + i.ToString() + "_vga.png"));
                         }

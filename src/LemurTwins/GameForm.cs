@@ -116,10 +116,9 @@ namespace LemurTwins {
 
             //cards init
             int i, j;
-            // The board is 6 by 4, so 24 cards and 12 pairs. Card_Click searches with the same
-            // bounds and must change with these.
-            for (i = 0; i < 6; i++) {
-                for (j = 0; j < 4; j++) {
+            // The board is 6 by 4, so 24 cards and 12 pairs. Card_Click searches the same grid.
+            for (i = 0; i < CardGame.ROW_TOTAL; i++) {
+                for (j = 0; j < CardGame.COL_TOTAL; j++) {
                     myGame.createPictureBox(i, j);
                     // Every card shares one handler, which finds the clicked card by searching the
                     // grid for the sender.
@@ -144,15 +143,15 @@ namespace LemurTwins {
         private void Card_Click(object sender, System.EventArgs e) //on clicking card
         {
             int i = -1, j = -1;
-            for (int a = 0; a < 6; a++) {
-                for (int b = 0; b < 4; b++) {
+            for (int a = 0; a < CardGame.ROW_TOTAL; a++) {
+                for (int b = 0; b < CardGame.COL_TOTAL; b++) {
                     if (sender.Equals(myGame.CardsArray[a, b].pictureBox)) {
                         i = a;
                         j = b;
                         // Pushing both counters past their limits ends both loops after the first
                         // match.
-                        a = 6;
-                        b = 4;
+                        a = CardGame.ROW_TOTAL;
+                        b = CardGame.COL_TOTAL;
                     }
                 }
             }
