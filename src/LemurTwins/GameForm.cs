@@ -185,7 +185,7 @@ namespace LemurTwins {
             // Score is turns times a fifth of the time, with the division done on integers first.
             // For example, 20 turns in 47 seconds gives 47 / 5 = 9, so the score is 20 * 9 = 180.
             // A lower score is better.
-            highScoreNewValue = myGame.Turns * System.Convert.ToInt32(time / 5);
+            highScoreNewValue = myGame.Turns * (time / 5);
             // Fills the arrays with the stored top ten. Slot 9 then holds the tenth entry, and
             // Ok_Click later adds to these same arrays.
             highScores.GetHighScoreList(highScorePlayers, highScoreValues);

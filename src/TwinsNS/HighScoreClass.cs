@@ -55,7 +55,7 @@ namespace TwinsNS
                 writer = new StreamWriter(GetAD + highScoreFile);
                 for (int i = 0; i <= 9; i++)
                 {
-                    writer.WriteLine(arr[i, 0].ToString());
+                    writer.WriteLine(arr[i, 0]);
                     writer.WriteLine(arr[i, 1]);
                 }
             }
