@@ -90,7 +90,7 @@ namespace TwinsNS
                 if (writer != null) writer.Close();
             }
         }
-        // Return high score text for form1
+        // Return high score text for GameForm
         public string GetHighScore()
         {
             TextReader reader = null;
